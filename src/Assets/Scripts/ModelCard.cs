@@ -237,7 +237,7 @@ public class ModelCard : MonoBehaviour
 
     public static bool activate_split_test = false;
 
-    public static zCamelCard card;
+    public static GameObject card;
 
     private static Dictionary<string, int> an;
 
@@ -248,9 +248,9 @@ public class ModelCard : MonoBehaviour
 
     public static void load_main_menu_information()
     {
-        card = GameObject.Find("Model_info").GetComponent<zCamelCard>();
+        card = GameObject.Find("Model_info");
         iap_full_version = "com.appsbridatix.camelmannequin.fullversion";
-        card.get_main_menu_info();
+        card.SendMessage("get_main_menu_info");
 
         if (activate_split_test == true)
         {
@@ -449,7 +449,7 @@ public class ModelCard : MonoBehaviour
 
     public static void load_model_card_information(int model_id)
     {
-        card.load_model_default_info(model_id);
+        card.SendMessage("load_model_default_info", model_id);
 
         GameObject.Find("lbl_skin_option_1").GetComponent<Text>().text = skin_option_1_label_name;
         GameObject.Find("lbl_skin_option_2").GetComponent<Text>().text = skin_option_2_label_name;
@@ -459,7 +459,7 @@ public class ModelCard : MonoBehaviour
     {
 
         GameObject.Find("txt_appfolder").GetComponent<Text>().text = app_save_folder;
-        card.load_animations_skins_backgrounds_and_labels(model_id);
+        card.SendMessage("load_animations_skins_backgrounds_and_labels", model_id);
 
         showcase_animations_salescopy = "View all animations. Use a list of natural movements and actions that will help you get the pose you want to draw fast! \n\nView all " + animation_name.Length + " animations for " + model_name +"!";
         showcase_skins_salescopy = "Tap to view skins.\n\nUse Skins to achieve a greater level of detail, accuracy, and realism! \n\nView all skins for " + model_name + "!";
@@ -647,7 +647,7 @@ public class ModelCard : MonoBehaviour
         body_part_lever_axis = new int[num];
     }
 
-    public static void set_bone(string code_name, string label_name, int aligned_axis, int horizontal_axis, int rolling_axis, int lever_axis)
+    public static void set_bone(string code_name, string label_name, int aligned_axis, int horizontal_axis, int rolling_axis, int lever_axis = -1)
     {
         body_part_name[b] = label_name;
         body_bones[b] = code_name;
@@ -937,27 +937,27 @@ public class ModelCard : MonoBehaviour
     public static int credit_number = 0;
     public static bool[] credit_used;
 
-    public static void credit_start(int num)
+    public static void credit_start(int floats_per_credit_page)
     {
-        credit_link = new string[num];
+        credit_link = new string[floats_per_credit_page];
         credit_used = new bool[number_of_customizable_credit_elements_total];
         credit_number = 0;
     }
 
-    public static void credit_add(string model_name, string creator, string link, float img_width, float img_height, string img_id)
+    public static void credit_add(string type, string artist, string cg_trader, float panning_x, float panning_y, string img_path)
     {
-        if (model_name != "x")
+        if (type != "x")
         {
-            GameObject.Find("lbl_credit_" + credit_number).GetComponent<Text>().text = model_name + "\n\nCreated by: " + creator + "\n\n Please Consult " + creator + " for commercial use.";
+            GameObject.Find("lbl_credit_" + credit_number).GetComponent<Text>().text = type + "\n\nCreated by: " + artist + "\n\n Please Consult " + artist + " for commercial use.";
         }
         else
         {
-            GameObject.Find("lbl_credit_" + credit_number).GetComponent<Text>().text = creator;
+            GameObject.Find("lbl_credit_" + credit_number).GetComponent<Text>().text = artist;
         }
-        credit_link[credit_number] = link;
+        credit_link[credit_number] = cg_trader;
 
-        GameObject.Find("img_credit_" + credit_number).GetComponent<RectTransform>().sizeDelta = new Vector2(img_width, img_height);
-        GameObject.Find("img_credit_" + credit_number).GetComponent<Image>().overrideSprite = Resources.Load<Sprite>(img_id);
+        GameObject.Find("img_credit_" + credit_number).GetComponent<RectTransform>().sizeDelta = new Vector2(panning_x, panning_y);
+        GameObject.Find("img_credit_" + credit_number).GetComponent<Image>().overrideSprite = Resources.Load<Sprite>(img_path);
 
         credit_number++;
     }

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 
 using UnityEngine.Purchasing;
 
-using CaptureAndSave;
 
 
 public class Purchaser : MonoBehaviour, IStoreListener

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using UnityEngine.SceneManagement;
-using CaptureAndSave;
 
 public class SceneSelect: MonoBehaviour {
 

@@ -1,13 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using PixelCrushers;
-using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
-using UnityEngine.Networking;
 using System.Security.Cryptography;
-using DarkTonic.CaptureAndSaveLib;
 using UnityEngine.Purchasing;
-using GreatArcStudios;
 
 
 public class zStegosaurusCard : MonoBehaviour

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using System;
-using UnityEngine.Rendering;
 
 public partial class A_Game_Loop : MonoBehaviour {
 
