@@ -77,7 +77,7 @@ public static class Program
             case "frames":
                 for (int i = 0; i < int.Parse(w[1]); i++) Frame();
                 break;
-            case "print": Console.WriteLine(Engine.Describe(GameObject.Find(w[1]))); break;
+            case "print": Console.WriteLine(Engine.Describe(GameObject.Find(line.Substring(6).Trim()))); break;
             case "quit": Engine.QuitRequested = true; break;
             default: Console.WriteLine("unknown command: " + line); break;
         }

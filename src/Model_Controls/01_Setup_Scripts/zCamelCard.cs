@@ -90,7 +90,7 @@ public class zCamelCard : MonoBehaviour
 		ModelCard.number_of_free_skin_option_1 = 3;
 
 		ModelCard.uses_platform_options = true;
-		ModelCard.default_platform = 4; //sand white
+		ModelCard.default_platform = 3; //sand white
 
 		ModelCard.uses_water = true;
 		ModelCard.initial_water_is_on = false;
@@ -110,7 +110,7 @@ public class zCamelCard : MonoBehaviour
 			ModelCard.skin_option_1_bodypart_name[ 0 ] = "Camel_Msh_HP";
 
 			ModelCard.default_background = 25;
-			ModelCard.default_platform = 6; //sand orange
+			ModelCard.default_platform = 5; //sand orange
 			ModelCard.default_light_0_intensity = 1.26f;
 
 			set_body_part_names_and_order_of_bactrian();
@@ -127,7 +127,7 @@ public class zCamelCard : MonoBehaviour
 			ModelCard.skin_option_1_bodypart_name[ 0 ] = "Camel_Dromader_HP";
 
 			ModelCard.default_background = 24;
-			ModelCard.default_platform = 3; //tile
+			ModelCard.default_platform = 2; //tile
 			ModelCard.default_light_0_intensity = 1.26f;
 				
 			set_body_part_names_and_order_of_dromedary();
