@@ -26,12 +26,30 @@ public static class Play
         return output;
     }
 
-    // The lines that `print NAME` showed for that object (the last time it was printed under that name).
-    public static string Printed(string output, string name)
+    // A vector that `print NAME` showed, e.g. Vector(output, "Main Camera", "position").
+    public static UnityEngine.Vector3 Vector(string output, string name, string field, int time = -1)
+    {
+        var block = Printed(output, name, time);
+        var start = block.IndexOf(field + "=(") + field.Length + 2;
+        var parts = block.Substring(start, block.IndexOf(')', start) - start).Split(", ").Select(float.Parse).ToArray();
+        return new UnityEngine.Vector3(parts[0], parts[1], parts[2]);
+    }
+
+    // A number that `print NAME` showed, e.g. Number(output, "Sun_0", "intensity").
+    public static float Number(string output, string name, string field, int time = -1)
+    {
+        var block = Printed(output, name, time);
+        var start = block.IndexOf(field + "=") + field.Length + 1;
+        return float.Parse(new string(block.Substring(start).TakeWhile(c => char.IsDigit(c) || c == '.' || c == '-').ToArray()));
+    }
+
+    // The lines that `print NAME` showed for that object: the given time it was printed (from 0), or the last.
+    public static string Printed(string output, string name, int time = -1)
     {
         var lines = output.Split('\n');
-        int at = Array.FindLastIndex(lines, l => l.StartsWith(name + ": "));
-        Assert.True(at >= 0, name + " was not printed");
+        var starts = Enumerable.Range(0, lines.Length).Where(i => lines[i].StartsWith(name + ": ")).ToArray();
+        Assert.True(starts.Length > 0, name + " was not printed");
+        int at = starts[time < 0 ? starts.Length + time : time];
         return string.Join("\n", lines.Skip(at).Take(1).Concat(lines.Skip(at + 1).TakeWhile(l => l.StartsWith("  "))));
     }
 }
