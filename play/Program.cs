@@ -47,7 +47,7 @@ public static class Program
             case "drag": Move(ref finger1, ref phase1, finger1.Value.x + Number(w[1]), finger1.Value.y + Number(w[2])); break;
             case "release": Release(); break;
             case "tap":
-                var point = Camera.main.WorldToScreenPoint(GameObject.Find(w[1]).transform.position);
+                var point = Camera.main.WorldToScreenPoint(GameObject.Find(line.Substring(4).Trim()).transform.position);
                 Down(ref finger1, ref phase1, point.x, point.y);
                 Up(ref phase1);
                 break;

@@ -293,6 +293,7 @@ public class zHandCard : MonoBehaviour
     {    
         ModelCard.number_of_bones(21);
         ModelCard.body_origin_index = 1;
+        ModelCard.skin_option_1_bodypart_name = new string[] { "hand_mesh" };
 
         ModelCard.set_bone("forearm", "Forearm", 1, 0,2);
         ModelCard.set_bone("hand_joint", "Wrist", 1, 0,2);

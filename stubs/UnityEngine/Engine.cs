@@ -60,7 +60,7 @@ namespace UnityEngine
             frameCount++;
         }
 
-        static void Run(Object owner, Action action)
+        internal static void Run(Object owner, Action action)
         {
             if (owner.destroyed || (owner is Behaviour b && (!b.enabled || !b.gameObject.activeInHierarchy))) return;
             try { action(); }

@@ -111,7 +111,7 @@ namespace UnityEngine
                 if (method == null) continue;
                 received = true;
                 object[] args = value == null ? null : new[] { Convert.ChangeType(value, method.GetParameters()[0].ParameterType, System.Globalization.CultureInfo.InvariantCulture) };
-                method.Invoke(c, args);
+                Engine.Run(c, () => method.Invoke(c, args));
             }
             if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver on " + name + "!");
         }

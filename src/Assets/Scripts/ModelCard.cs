@@ -459,6 +459,7 @@ public class ModelCard : MonoBehaviour
     {
 
         GameObject.Find("txt_appfolder").GetComponent<Text>().text = app_save_folder;
+        load_default_animations_skins_backgrounds();
         card.SendMessage("load_animations_skins_backgrounds_and_labels", model_id);
 
         showcase_animations_salescopy = "View all animations. Use a list of natural movements and actions that will help you get the pose you want to draw fast! \n\nView all " + animation_name.Length + " animations for " + model_name +"!";

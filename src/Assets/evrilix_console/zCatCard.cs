@@ -99,7 +99,7 @@ public class zCatCard : MonoBehaviour {
 			ModelCard.uses_skin_option_2 = false;
 			ModelCard.uses_skin_option_3 = false;
 			ModelCard.uses_platform_options = true;
-			ModelCard.default_platform = 5;
+			ModelCard.default_platform = 4;
 			ModelCard.default_background = 0;
 			break;
 		case 2:
