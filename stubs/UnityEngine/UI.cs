@@ -73,32 +73,22 @@ namespace UnityEngine.UI
         internal override void OnCloned() => onClick = new ButtonClickedEvent();
     }
 
-    // Setting value clamps it to 0..1 and, when it changes, calls the onValueChanged listeners.
-    public class Slider : Selectable
+    // Slider and Scrollbar: setting value clamps it to 0..1 and, when it changes, calls the onValueChanged listeners.
+    public class RangedSelectable : Selectable
     {
-        public class SliderEvent : UnityEvent<float> { }
+        public class ValueEvent : UnityEvent<float> { }
         float current;
-        public SliderEvent onValueChanged = new SliderEvent();
+        public ValueEvent onValueChanged = new ValueEvent();
         public float value
         {
             get => current;
             set { float v = Math.Clamp(value, 0f, 1f); if (v == current) return; current = v; onValueChanged.Invoke(v); }
         }
-        internal override void OnCloned() => onValueChanged = new SliderEvent();
+        internal override void OnCloned() => onValueChanged = new ValueEvent();
     }
 
-    public class Scrollbar : Selectable
-    {
-        public class ScrollEvent : UnityEvent<float> { }
-        float current;
-        public ScrollEvent onValueChanged = new ScrollEvent();
-        public float value
-        {
-            get => current;
-            set { float v = Math.Clamp(value, 0f, 1f); if (v == current) return; current = v; onValueChanged.Invoke(v); }
-        }
-        internal override void OnCloned() => onValueChanged = new ScrollEvent();
-    }
+    public class Slider : RangedSelectable { }
+    public class Scrollbar : RangedSelectable { }
 
     public class ScrollRect : Behaviour
     {
