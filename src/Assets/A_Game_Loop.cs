@@ -223,6 +223,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 				cam_draw.initialize_drawscene();
 				if(!hidden_buttons){drawing_buttons_count = 0f;}else{activate_draw_mode_buttons();}
 				display_information_notification_message("Screenshot Saved!");
+				if(screenshot_source_find_path != screenshot_save_location && System.IO.File.Exists(screenshot_save_location + screenshot_filename + ".png")){System.IO.File.Delete(screenshot_save_location + screenshot_filename + ".png");}
 				if(!System.IO.File.Exists(screenshot_save_location + screenshot_filename + ".png")){
 					System.IO.File.Move(screenshot_source_find_path + screenshot_filename+ ".png", screenshot_save_location + screenshot_filename + ".png");
 				}

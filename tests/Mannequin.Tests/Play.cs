@@ -9,13 +9,14 @@ public static class Play
 {
     public static string NewDataFolder() => Directory.CreateTempSubdirectory("mannequin-test-").FullName;
 
-    public static string Run(string commands, string dataFolder = null, string card = "zCamelCard")
+    public static string Run(string commands, string dataFolder = null, string card = "zCamelCard", string home = null)
     {
         var start = new ProcessStartInfo("dotnet", $"{Path.Combine(AppContext.BaseDirectory, "play.dll")} --card {card}")
         {
             RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
         };
         start.Environment[UnityEngine.Application.DataFolderVariable] = dataFolder ?? NewDataFolder();
+        if (home != null) start.Environment["HOME"] = home;
         using var process = Process.Start(start);
         var errors = process.StandardError.ReadToEndAsync();
         process.StandardInput.Write(commands);
