@@ -41,10 +41,11 @@ public class ScreenshotTests
     public void Overwriting_a_screenshot_in_another_folder_replaces_the_old_file()
     {
         var data = Play.NewDataFolder();
-        var documents = Directory.CreateDirectory(Path.Combine(data, "home", "Documents")).FullName;
+        var home = Path.Combine(data, "home");
+        var documents = Directory.CreateDirectory(Path.Combine(home, "Documents")).FullName;
         Play.Run(Level1Tests.NewDromedary + OpenPanel + "click btn_screenshot_location_mydocuments\nclick btn_moresize_screenshot\n"
             + "type inpt_screenshot_name pose_sd\nclick btn_confirm_screenshot\nframes 10\nclick btn_SaveScreenshot\nclick btn_lesssize_screenshot\n"
-            + "type inpt_screenshot_name pose_sd\nclick btn_confirm_screenshot\nclick btn_rename_overwrite\nframes 10\n", data, home: Path.Combine(data, "home"));
+            + "type inpt_screenshot_name pose_sd\nclick btn_confirm_screenshot\nclick btn_rename_overwrite\nframes 10\n", data, home: home);
         Assert.Equal((1280, 720), Size(Path.Combine(documents, "pose_sd.png")));
         Assert.Empty(Directory.GetFiles(data, "*.png"));
     }
