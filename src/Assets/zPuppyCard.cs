@@ -57,14 +57,14 @@ public class zPuppyCard : MonoBehaviour
 		ModelCard.choose_model_screen_title = "Choose a Puppy!";
 
 		ModelCard.model_prefab_name = new string[ModelCard.number_of_models];
-		ModelCard.model_prefab_name[0] = "Models/3dx_triceratops";
-		ModelCard.model_prefab_name[1] = "Models/3dx_triceratops";
-		ModelCard.model_prefab_name[2] = "Models/3dx_triceratops";
-		ModelCard.model_prefab_name[3] = "Models/3dx_triceratops";
-		ModelCard.model_prefab_name[4] = "Models/3dx_triceratops";
-		ModelCard.model_prefab_name[5] = "Models/3dx_triceratops";
-		ModelCard.model_prefab_name[6] = "Models/3dx_triceratops";
-		ModelCard.model_prefab_name[7] = "Models/3dx_triceratops";
+		ModelCard.model_prefab_name[0] = "Models/3dx_corgi";
+		ModelCard.model_prefab_name[1] = "Models/3dx_shihtzu";
+		ModelCard.model_prefab_name[2] = "Models/3dx_bostonterrier";
+		ModelCard.model_prefab_name[3] = "Models/3dx_husky";
+		ModelCard.model_prefab_name[4] = "Models/3dx_cockerspaniel";
+		ModelCard.model_prefab_name[5] = "Models/3dx_shiba";
+		ModelCard.model_prefab_name[6] = "Models/3dx_whitehusky";
+		ModelCard.model_prefab_name[7] = "Models/3dx_malamute";
 
 		ModelCard.model_select_add(0,
 			"Corgi", "Model_Resources/0000000000000", 170, new Vector2(120,120));

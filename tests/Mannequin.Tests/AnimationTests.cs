@@ -26,6 +26,14 @@ public class AnimationTests
     }
 
     [Fact]
+    public void A_shark_clip_plays_under_its_own_name()
+    {
+        var output = Play.Run("send SceneManager Go2StartScene\nclick btn_modeloption_0\nsend SceneManager StartNewScene\nframes 3\n"
+            + "send pnl_purchase_menu TryFullVersion\nclick btn_animation\nclick btn_anim_11\nprint model0\n", card: "zSharkCard");
+        Assert.Contains("state=AttackShakeHead ", Play.Printed(output, "model0"), System.StringComparison.Ordinal);
+    }
+
+    [Fact]
     public void The_showcase_moves_the_camera_to_the_card_showcase_and_back()
     {
         var output = Play.Run(Level1Tests.NewDromedary + "send pnl_showcase user_click_view_showcase_animations\nprint Main Camera\nprint lbl_showcase_title\n"

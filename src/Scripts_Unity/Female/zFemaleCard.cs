@@ -47,7 +47,7 @@ public class zFemaleCard : MonoBehaviour
         ModelCard.number_of_models = 1;
         ModelCard.choose_model_screen_title = "Choose a Human!";
         ModelCard.model_prefab_name = new string[1] {
-      "Models/3dx_triceratops"
+      "Models/3dx_britney"
     };
         ModelCard.credit_start(15);
         ModelCard.credit_add("Human Female", "CREATOR", "https://assetstore.unity.com/packages/3d/characters/humanoids/britney-human-female-58766?aid=YOUR_AFFILIATE_ID", 90f, 90f, "Model_Resources/icon_512_trex");

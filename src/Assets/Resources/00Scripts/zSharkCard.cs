@@ -287,7 +287,7 @@ public class zSharkCard : MonoBehaviour {
 		set_ani_name_label("TwistAttackLeft"  , "Twist Attack Left");
 		set_ani_name_label("TwistAttackRight" , "Twist Attack Right");
 		set_ani_name_label("Bite"             , string.Empty);
-		set_ani_name_label("Attack\bShakeHead"     , "Attack Shake Head");
+		set_ani_name_label("AttackShakeHead"     , "Attack Shake Head");
 		set_ani_name_label("AttackDown"       , "Attack Down");
 		set_ani_name_label("AttackLeft"       , "Attack Left");
 		set_ani_name_label("AttackRight"      , "Attack Right");

@@ -49,7 +49,7 @@ public class zMaleCard : MonoBehaviour
         ModelCard.number_of_models = 1;
         ModelCard.choose_model_screen_title = "Choose a Human!";
         ModelCard.model_prefab_name = new string[ModelCard.number_of_models];
-        ModelCard.model_prefab_name[0] = "Models/3dx_triceratops";
+        ModelCard.model_prefab_name[0] = "Models/3dx_adam";
 
         ModelCard.credit_start(15);
         ModelCard.credit_add("Human Male", "CREATOR", "https://assetstore.unity.com/packages/3d/animations/hero-general-animation-collection-5988?aid=AFFILIATE_ID", 90, 90, "Model_Resources/icon_512_trex");
