@@ -274,7 +274,7 @@ public class Gameplay : MonoBehaviour
 
         Game.current.version_number = ModelCard.current_version_number;
         Game.current.users_game_name = Game.current.model.name_of_model + System.DateTime.Now.ToString(" MM/dd/yy");
-        Game.current.save_time_stamp = "Save" + System.DateTime.Now.ToString("_yyyy-MM-dd_") + System.DateTime.Now.ToString("hh-mm-ss");
+        Game.current.save_time_stamp = "Save" + System.DateTime.Now.ToString("_yyyy-MM-dd_") + System.DateTime.Now.ToString("HH-mm-ss");
         Game.current.background = A_Game_Loop.persistant.current_background;
         Game.current.background_color_h = A_Game_Loop.persistant.current_background_hue;
         Game.current.background_color_s = A_Game_Loop.persistant.current_background_saturation;

@@ -167,7 +167,7 @@ public class GridControl : MonoBehaviour
 	{
 		xscale = x;
 
-		drawscreen_scaler.transform.localScale = drawscreen_scaler.transform.localScale + new Vector3(xscale/50,xscale/50,1);
+		drawscreen_scaler.transform.localScale = drawscreen_scaler.transform.localScale + new Vector3(xscale/50,xscale/50,0);
 	}
 	public void edit_mode_update_grid(){
 		screenshot_quad = GameObject.Find ("obj_draw_screenshot");

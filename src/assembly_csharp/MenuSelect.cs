@@ -165,6 +165,8 @@ public class MenuSelect: MonoBehaviour {
 			if (File.Exists(Application.persistentDataPath + "/Thumbnails/Load_Recent_Thumb.jpg")){
 				bytes = System.IO.File.ReadAllBytes(Application.persistentDataPath + "/Thumbnails/Load_Recent_Thumb.jpg");
 				Debug.Log(Application.persistentDataPath + "/Thumbnails/Load_Recent_Thumb.jpg");
+				Destroy(sprite);
+				Destroy(texture);
 				texture = new Texture2D(200,100);
 				texture.filterMode = FilterMode.Trilinear;
 				texture.LoadImage(bytes);

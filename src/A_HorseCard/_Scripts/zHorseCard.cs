@@ -334,9 +334,9 @@ public class zHorseCard : MonoBehaviour
 		set_ani_name_label("Falling Recover", "Falling Recover");
 		set_ani_name_label("Swimming", "Swimming");
 		set_ani_name_label("WalkingDown", "Walking Downhill");
-		set_ani_name_label("Idle Decline", "Standing Incline");
+		set_ani_name_label("Idle Decline", "Standing Decline");
 		set_ani_name_label("WalkingUp", "Walking Uphill");
-		set_ani_name_label("Idle Incline", "Standing Decline");
+		set_ani_name_label("Idle Incline", "Standing Incline");
 		set_ani_name_label("WalkBack", "Walking Backwards");
 		set_ani_name_label("Idle01", "Standing");
 		set_ani_name_label("Idle02 HeadShake", "Stand Head Shake");

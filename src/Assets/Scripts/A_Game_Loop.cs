@@ -630,7 +630,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		GameObject.Find("btn_android_gallery_refresh").transform.localScale = Vector3.zero;
 
 		//create a new filename, appending time to the end
-		screenshot_filename = Game.current.model.name_of_model + System.DateTime.Now.ToString("_yyyy-MM-dd_") + System.DateTime.Now.ToString("hh-mm-ss");
+		screenshot_filename = Game.current.model.name_of_model + System.DateTime.Now.ToString("_yyyy-MM-dd_") + System.DateTime.Now.ToString("HH-mm-ss");
 		GameObject.Find("inpt_screenshot_name").GetComponent<InputField>().text = screenshot_filename;
 
 		//set transparency button to default white background

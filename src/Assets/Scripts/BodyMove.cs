@@ -120,6 +120,7 @@ public class BodyMove : MonoBehaviour {
     }
 
     public void initialize_skins() {
+        default_material = Camera.main.GetComponent<CamControl>().default_material;
 
         if (ModelCard.uses_adjustable_features) {
             skin_mesh_renderer = GameObject.Find(ModelCard.adjustable_features_bodypart_name).GetComponent<SkinnedMeshRenderer>();

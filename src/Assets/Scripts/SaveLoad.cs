@@ -105,9 +105,11 @@ public static class SaveLoad
 		if (File.Exists (Application.persistentDataPath + "/savedGames5.gd")) {
 			BinaryFormatter bf = new BinaryFormatter();
 			FileStream file = File.Open(Application.persistentDataPath + "/savedGames5.gd", FileMode.Open);
-			savedGames = (List<Game>)bf.Deserialize(file);
-
-			file.Close ();
+			try {
+				savedGames = (List<Game>)bf.Deserialize(file);
+			} finally {
+				file.Close ();
+			}
 		}
 
 		if (File.Exists (Application.persistentDataPath + "/recentGame.gd")) {
@@ -115,9 +117,11 @@ public static class SaveLoad
 			BinaryFormatter bf2 = new BinaryFormatter();
 			FileStream file2 = File.Open(Application.persistentDataPath + "/recentGame.gd", FileMode.Open);
 
-			recentGame = (Game)bf2.Deserialize(file2);
-
-			file2.Close ();
+			try {
+				recentGame = (Game)bf2.Deserialize(file2);
+			} finally {
+				file2.Close ();
+			}
 
 		}
 	}

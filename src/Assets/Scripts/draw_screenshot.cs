@@ -14,6 +14,7 @@ public class draw_screenshot : MonoBehaviour {
 	public IEnumerator CaptureScreen() {
 
 		yield return new WaitForEndOfFrame();
+		Destroy(tex2D);
 		tex2D = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
 		tex2D.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0, false);
 

@@ -610,7 +610,7 @@ public class zTurtleCard : MonoBehaviour {
         //43
         ModelCard.set_bone ("Foot_R.001",   "Fin 2",                2, 0, 1, -1);          //x -> z
         //53
-        ModelCard.set_bone ("Toe_R.3",      "Fin 2",                2, 0, 1, -1);          //x -> z
+        ModelCard.set_bone ("Toe_R.3",      "Fin 3",                2, 0, 1, -1);          //x -> z
         //63
         ModelCard.set_bone ("Tail.1",       "Tail",                 1, 2, 0, -1);          //x -> y
         //18
@@ -699,7 +699,7 @@ public class zTurtleCard : MonoBehaviour {
         //43
         ModelCard.set_bone ("Foot_R.001",   "Fin 2",                2, 0, 1, -1);          //x -> z
         //53
-        ModelCard.set_bone ("Toe_R.3",      "Fin 2",                2, 0, 1, -1);          //x -> z
+        ModelCard.set_bone ("Toe_R.3",      "Fin 3",                2, 0, 1, -1);          //x -> z
         //63
         ModelCard.set_bone ("Tail.1",       "Tail",                 1, 2, 0, -1);          //x -> y
         //18

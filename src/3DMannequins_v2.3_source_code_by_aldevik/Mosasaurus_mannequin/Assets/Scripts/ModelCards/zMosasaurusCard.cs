@@ -525,9 +525,9 @@ public class zMosasaurusCard : MonoBehaviour {
         ModelCard.set_bone("left arm1", "Left Fin Mid",          2,   1,  0, -1);
         ModelCard.set_bone("left hand0", "Left Fin Tip",        2,   1,  0, -1);
    
-        ModelCard.set_bone("right arm0", "Left Right Base",         1,   2,  0, -1);
-        ModelCard.set_bone("right arm1", "Left Right Mid",         2,   1,  0, -1);
-        ModelCard.set_bone("right hand0", "Left Right Tip",         2,   1,  0, -1);
+        ModelCard.set_bone("right arm0", "Right Fin Base",         1,   2,  0, -1);
+        ModelCard.set_bone("right arm1", "Right Fin Mid",         2,   1,  0, -1);
+        ModelCard.set_bone("right hand0", "Right Fin Tip",         2,   1,  0, -1);
     
         ModelCard.set_bone("left hips", "Back Left Fin Base",         1,   2,  0, -1);
         ModelCard.set_bone("left leg", "Back Left Fin Mid",          2,   1,  0, -1);

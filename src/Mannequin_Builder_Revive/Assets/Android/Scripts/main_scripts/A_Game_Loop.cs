@@ -461,21 +461,21 @@ public partial class A_Game_Loop : MonoBehaviour {
                 if (Screen.width == 2732 && Screen.height == 2048) { temp_save_marketing_screenshot_location = "12-9_" + Screen.width.ToString() + "x" + Screen.height.ToString(); }
                 if (Screen.width == 2436 && Screen.height == 1125) { temp_save_marketing_screenshot_location = "5-8_" + Screen.width.ToString() + "x" + Screen.height.ToString(); }
 
-                if (!System.IO.Directory.Exists("C:Users/Owner/Desktop/Marketing Screenshots/"))
+                if (!System.IO.Directory.Exists("C:/Users/Owner/Desktop/Marketing Screenshots/"))
                 {
-                    System.IO.Directory.CreateDirectory("C:Users/Owner/Desktop/Marketing Screenshots/");
+                    System.IO.Directory.CreateDirectory("C:/Users/Owner/Desktop/Marketing Screenshots/");
                 }
-                if (!System.IO.Directory.Exists("C:Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/"))
+                if (!System.IO.Directory.Exists("C:/Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/"))
                 {
-                    System.IO.Directory.CreateDirectory("C:Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/");
+                    System.IO.Directory.CreateDirectory("C:/Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/");
                 }
-                if (!System.IO.Directory.Exists("C:Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/" + temp_save_marketing_screenshot_location + "/"))
+                if (!System.IO.Directory.Exists("C:/Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/" + temp_save_marketing_screenshot_location + "/"))
                 {
-                    System.IO.Directory.CreateDirectory("C:Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/" + temp_save_marketing_screenshot_location + "/");
+                    System.IO.Directory.CreateDirectory("C:/Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/" + temp_save_marketing_screenshot_location + "/");
                 }
 
-                ScreenCapture.CaptureScreenshot("C:Users/Owner/Desktop/Marketing Screenshots/"+ModelCard.app_title+" Screenshots/"+temp_save_marketing_screenshot_location + "/Screen_" + temp_save_marketing_screenshot_location +System.DateTime.Now.ToString("_yyyy-MM-dd_")+System.DateTime.Now.ToString("hh-mm-ss")+ ".png");
-                Debug.Log("C:Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/" + temp_save_marketing_screenshot_location + "/Screen_" + temp_save_marketing_screenshot_location + System.DateTime.Now.ToString("_yyyy-MM-dd_") + System.DateTime.Now.ToString("hh-mm-ss") + ".png");
+                ScreenCapture.CaptureScreenshot("C:/Users/Owner/Desktop/Marketing Screenshots/"+ModelCard.app_title+" Screenshots/"+temp_save_marketing_screenshot_location + "/Screen_" + temp_save_marketing_screenshot_location +System.DateTime.Now.ToString("_yyyy-MM-dd_")+System.DateTime.Now.ToString("HH-mm-ss")+ ".png");
+                Debug.Log("C:/Users/Owner/Desktop/Marketing Screenshots/" + ModelCard.app_title + " Screenshots/" + temp_save_marketing_screenshot_location + "/Screen_" + temp_save_marketing_screenshot_location + System.DateTime.Now.ToString("_yyyy-MM-dd_") + System.DateTime.Now.ToString("HH-mm-ss") + ".png");
             }
             if (Input.GetKeyDown(KeyCode.M))
             {
