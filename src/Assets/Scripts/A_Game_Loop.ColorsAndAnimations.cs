@@ -131,10 +131,10 @@ public partial class A_Game_Loop : MonoBehaviour {
 		}
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 15){
+			if(tutorial_state == tutorial_state_light_color){
 				tutorial_int_progress++;
 			}
-			if(tutorial_state == 17){
+			if(tutorial_state == tutorial_state_light_new_or_revert){
 				tutorial_int_progress++;
 			}
 		}
@@ -230,7 +230,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 16){
+			if(tutorial_state == tutorial_state_light_sliders){
 				tutorial_int_progress++;
 			}
 		}
@@ -335,7 +335,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 16){
+			if(tutorial_state == tutorial_state_light_sliders){
 				tutorial_int_progress++;
 			}
 		}
@@ -380,7 +380,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		}
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 16){
+			if(tutorial_state == tutorial_state_light_sliders){
 				tutorial_int_progress++;
 			}
 		}
@@ -396,7 +396,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			 
 			 set_selection_info_message("Adjustable Features Menu" , true , true);
 
-			 ChangeCurrentGameState(1);
+			 ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 
 			 adjustable_features_menu_is_on = true;
 
@@ -436,7 +436,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 				
 				activate_edit_mode_buttons();
 
-				ChangeCurrentGameState(1);
+				ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 
 		}
 		
@@ -520,7 +520,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			
 			set_selection_info_message("Animation Menu" , true , true);
 
-			ChangeCurrentGameState(1);
+			ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 			
 			animating_model = 1;
 			animation_is_playing = false;
@@ -538,10 +538,10 @@ public partial class A_Game_Loop : MonoBehaviour {
 		}
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 18){
+			if(tutorial_state == tutorial_state_animation_menu){
 				tutorial_int_progress ++;
 			}
-			if(tutorial_state == 23){
+			if(tutorial_state == tutorial_state_animation_ok_or_cancel){
 				tutorial_int_progress ++;
 				deselect();
 			}
@@ -556,7 +556,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		animating_model = 0;
 		activate_edit_mode_buttons();
 		
-		ChangeCurrentGameState(1);
+		ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 		
 		animation_is_playing = false;
 		
@@ -609,12 +609,12 @@ public partial class A_Game_Loop : MonoBehaviour {
 		animating_model = 0;
 		activate_edit_mode_buttons();
 		
-		ChangeCurrentGameState(1);
+		ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
 		
 		animation_is_playing = false;
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 23){
+			if(tutorial_state == tutorial_state_animation_ok_or_cancel){
 				tutorial_int_progress ++;
 				deselect();
 			}
@@ -710,7 +710,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		}
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 20){
+			if(tutorial_state == tutorial_state_animation_speed){
 				tutorial_float_progress += Mathf.Abs(xx);
 			}
 		}
@@ -729,7 +729,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		}
 		
 		if(tutorial_is_on){
-			if(tutorial_state == 22){
+			if(tutorial_state == tutorial_state_animation_frame){
 				tutorial_float_progress += Mathf.Abs(xx);
 			}
 		}
@@ -747,19 +747,19 @@ public partial class A_Game_Loop : MonoBehaviour {
 			
 					if(animation_frame>1f){
 						animation_frame-=1f;
-						if(current_game_state == 1 || current_game_state == 23){
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 							refresh_animation_selection();
 						}
 					}
 					if(animation_frame<0f){
 						animation_frame+=1f;
-						if(current_game_state == 1 || current_game_state == 23){
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 							refresh_animation_selection();
 						}
 					}
 			}else{
 				
-				if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == 23){
+				if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 				
 					if(animation_frame>1f){
 						
@@ -769,7 +769,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 							animation_current_clip = 0;
 						}
 						
-						if(current_game_state == 1 || current_game_state == 23){
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 							refresh_animation_selection();
 						}
 						
@@ -781,7 +781,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 							animation_current_clip = (ModelCard.number_of_clips-1);
 						}
 						
-						if(current_game_state == 1 || current_game_state == 23){
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 							refresh_animation_selection();
 						}
 						
@@ -792,13 +792,13 @@ public partial class A_Game_Loop : MonoBehaviour {
 				
 					if(animation_frame>1f){
 						animation_frame-=1f;
-						if(current_game_state == 1 || current_game_state == 23){
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 							refresh_animation_selection();
 						}
 					}
 					if(animation_frame<0f){
 						animation_frame+=1f;
-						if(current_game_state == 1 || current_game_state == 23){
+						if(current_game_state == STATE_ADJUSTING_MODEL || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 							refresh_animation_selection();
 						}
 					}
@@ -821,7 +821,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		
 		if(!ModelCard.in_app_purchase_animations_are_unlocked){
 			
-			if(current_game_state == 23){
+			if(current_game_state == STATE_SHOWCASE_ANIMATIONS){
 				if(animation_current_clip >= ModelCard.number_of_clips){
 					animation_current_clip = 0;
 				}
@@ -853,7 +853,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		animation_frame = 0f;
 		animation_current_clip--;
 		
-		if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == 23){
+		if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == STATE_SHOWCASE_ANIMATIONS){
 			
 				if(animation_current_clip < 0){
 					animation_current_clip = (ModelCard.number_of_clips-1);
@@ -919,7 +919,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			refresh_animation_selection();
 			
 			if(tutorial_is_on){
-				if(tutorial_state == 19){
+				if(tutorial_state == tutorial_state_animation_select){
 					tutorial_int_progress ++;
 				}
 			}
@@ -946,7 +946,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 				refresh_animation_selection();
 				
 				if(tutorial_is_on){
-					if(tutorial_state == 19){
+					if(tutorial_state == tutorial_state_animation_select){
 						tutorial_int_progress ++;
 					}
 				}

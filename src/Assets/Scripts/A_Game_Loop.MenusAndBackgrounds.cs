@@ -36,7 +36,7 @@ public partial class A_Game_Loop : MonoBehaviour
         GameObject.Find("btn_showcase_back").transform.localScale = Vector3.one;
 
         //set camera to position, set messages, set title,  loop all this showcase stuff.
-        if (current_game_state == 23)
+        if (current_game_state == STATE_SHOWCASE_ANIMATIONS)
         {
             //move camera to position showcase animations
             Camera.main.transform.position = ModelCard.camera_showcase_animations_position;
@@ -101,7 +101,7 @@ public partial class A_Game_Loop : MonoBehaviour
                 StartCoroutine(revert_to_previous_model_state());
                 animating_model = 0;
                 activate_edit_mode_buttons();
-                ChangeCurrentGameState(1);
+                ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
                 animation_is_playing = false;
                 load_temporarily_saved_camera_state();
                 load_temporarily_saved_platform_and_background_state();
@@ -225,7 +225,7 @@ public partial class A_Game_Loop : MonoBehaviour
     public void open_in_app_purchase_menu()  //user can reach this from screenshots adding water mark etc. or by pressing the buy button in saves and share or options etc.
     {
         if (persistant.animation_is_playing) { persistant.pause_animation_for_menus(); }
-        current_game_state = 19; //so that water mark doesnt show.
+        current_game_state = STATE_IN_APP_PURCHASE_MENU; //so that water mark doesnt show.
         deactivate_all_buttons();
         GameObject.Find("pnl_purchase_menu").transform.localScale = Vector3.one;
     }
@@ -237,7 +237,7 @@ public partial class A_Game_Loop : MonoBehaviour
 
     public void close_menu_and_resume_with_previous_state()
     {
-        ChangeCurrentGameState(1);
+        ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
         if (animating_model == 0)
         {
             if (adjustable_features_menu_is_on)
@@ -359,7 +359,7 @@ public partial class A_Game_Loop : MonoBehaviour
         GameObject.Find("lbl_color_change").GetComponent<Text>().text = "Color";
         GameObject.Find("btn_color_change").transform.localScale = Vector3.one;
 
-		if (tutorial_is_on && tutorial_state == 17)
+		if (tutorial_is_on && tutorial_state == tutorial_state_light_new_or_revert)
 		{
 			tutorial_int_progress++;
 		}
@@ -379,7 +379,7 @@ public partial class A_Game_Loop : MonoBehaviour
         deactivate_all_background_and_skin_panels();
         show_deselect(false);
 
-		if (persistant.tutorial_is_on && persistant.tutorial_state == 11)
+		if (persistant.tutorial_is_on && persistant.tutorial_state == tutorial_state_limb_deselect)
 		{
 			persistant.tutorial_int_progress++;
 		}

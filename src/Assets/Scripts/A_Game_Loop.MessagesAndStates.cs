@@ -21,7 +21,7 @@ public partial class A_Game_Loop : MonoBehaviour {
         refresh_animation_selection();
 
         if (tutorial_is_on) {
-            if (tutorial_state == 21) {//play animation
+            if (tutorial_state == tutorial_state_animation_playpause) {//play animation
                 tutorial_int_progress++;
             }
         }
@@ -30,13 +30,13 @@ public partial class A_Game_Loop : MonoBehaviour {
     void refresh_animation_selection() {
         if (animation_is_playing) {
             if (animation_is_looping) {
-                if (current_game_state == 23) {
+                if (current_game_state == STATE_SHOWCASE_ANIMATIONS) {
                     set_selection_info_message("Looping Animation " + ((int)animation_current_clip + 1) + " / " + ModelCard.animation_name.Length + ": " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
                 } else {
                     set_selection_info_message("Looping: " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
                 }
             } else {
-                if (current_game_state == 23) {
+                if (current_game_state == STATE_SHOWCASE_ANIMATIONS) {
                     set_selection_info_message("Playing Animation " + ((int)animation_current_clip + 1) + " / " + ModelCard.animation_name.Length + ": " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
                 } else {
                     set_selection_info_message("Playing: " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
@@ -149,7 +149,7 @@ public partial class A_Game_Loop : MonoBehaviour {
         animation_scroll_position = 1f;
         adjustable_features_scroll_position = 1f;
         animating_model = 0;
-        current_game_state = 1;
+        current_game_state = STATE_ADJUSTING_MODEL;
         what_is_selected = 0;
         selection_info_time = -1f;
         information_notification_time = -1f;
@@ -187,11 +187,11 @@ public partial class A_Game_Loop : MonoBehaviour {
         }
 
         if (model_edit_mode) {
-            ChangeCurrentGameState(1);
+            ChangeCurrentGameState(STATE_ADJUSTING_MODEL);
             activate_edit_mode_buttons();
             cam_draw.initialize_editscene();
         } else {
-            ChangeCurrentGameState(11);
+            ChangeCurrentGameState(STATE_DRAWING);
             selection_info_time = 0f;
             cam_draw.initialize_drawscene();
             player.GetComponent<BodyMove>().MarkSelectedLimb();

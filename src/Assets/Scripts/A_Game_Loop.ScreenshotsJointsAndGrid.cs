@@ -341,7 +341,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		} else {
 			GameObject.Find ("pnl_joint_options").transform.localScale = Vector3.zero;
 		}
-		if (tutorial_is_on && tutorial_state ==7) {
+		if (tutorial_is_on && tutorial_state ==tutorial_state_show_joints) {
 			tutorial_int_progress += 1;
 		}
 	}
@@ -456,7 +456,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 	public void activate_draw_mode_buttons(){
 		drawing_buttons_count = 0f;
 		hidden_buttons = false;
-		current_game_state = 11;
+		current_game_state = STATE_DRAWING;
 		usertappedabutton = false;
 		deactivate_all_buttons ();
 		player.enable_or_disable_model_renderer ();

@@ -8,7 +8,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 	{
 		// ------------- START of ACTION FOR USER IS ADUSTING MODEL ------------ //
 
-		if (current_game_state == 10) 				//clicked on a joint
+		if (current_game_state == STATE_ADJUSTING_SELECTED) 				//clicked on a joint
 		{
 			minimize_joint_menu();
 
@@ -129,7 +129,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 
 
-		if (current_game_state == 1)  //changed camera in change_shape
+		if (current_game_state == STATE_ADJUSTING_MODEL)  //changed camera in change_shape
 		{
 			if (model_edit_mode)
 			{
@@ -164,7 +164,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 
 
-		if (current_game_state == 3)  //move body
+		if (current_game_state == STATE_ROTATING_JOINT)  //move body
 		{
 			minimize_joint_menu();
 			if (what_is_selected == 0){} 		//time bar
@@ -207,7 +207,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 		}
 
-		if (current_game_state == 21)  //limb spin
+		if (current_game_state == STATE_LIMB_ROLL)  //limb spin
 		{
 			minimize_joint_menu();
 			if (what_is_selected == 0){} 		//time bar
@@ -256,7 +256,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			}
 		}
 
-		if (current_game_state == 22)  //custom feature
+		if (current_game_state == STATE_ADJUSTING_FEATURES)  //custom feature
 		{
 			minimize_joint_menu();
 			set_selection_info_message("Adjusting " + ModelCard.adjustable_feature_label[currently_adjusting_feature] + "\nTap and Slide Left or Right.", true, userinitialmouse);
@@ -265,19 +265,19 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 
 
-		if (current_game_state == 5)  //changed camera in change_shape
+		if (current_game_state == STATE_CAMERA_ROTATE)  //changed camera in change_shape
 		{
 			set_selection_info_message("Rotate Camera\nTap and Slide in any Direction.", true, userinitialmouse);
 			cam_control.change_camera_rotation((touch_x_change),(-touch_y_change), userinitialmouse);
 		}
 
-		if (current_game_state == 4)  //changed camera in change_shape
+		if (current_game_state == STATE_CAMERA_PAN)  //changed camera in change_shape
 		{
 			set_selection_info_message("Pan Camera\nTap and Slide in any Direction.", true, userinitialmouse);
 			cam_control.change_camera_pan((-touch_x_change),(-touch_y_change), userinitialmouse);
 		}
 
-		if (current_game_state == 6)  //changed camera in change_shape
+		if (current_game_state == STATE_CAMERA_FOV)  //changed camera in change_shape
 		{
 			if (model_edit_mode)
 			{
@@ -289,18 +289,18 @@ public partial class A_Game_Loop : MonoBehaviour {
 			
 		}
 
-		if (current_game_state == 7)
+		if (current_game_state == STATE_CAMERA_ANGLE)
 		{
 			cam_control.change_camera_angle(-touch_x_change,-touch_y_change, userinitialmouse);
 		}
 
-		if (current_game_state == 8)  //changed camera in change_shape
+		if (current_game_state == STATE_CAMERA_SPIN)  //changed camera in change_shape
 		{
 			set_selection_info_message("Roll Camera\nTap and Slide Left or Right.", true, userinitialmouse);
 			cam_control.change_camera_spin(touch_x_change);
 		}
 
-		if (current_game_state == 9)  //changed camera in change_shape
+		if (current_game_state == STATE_CAMERA_DISTANCE)  //changed camera in change_shape
 		{
 			set_selection_info_message("Camera Distance\nTap and Slide Up or Down.", true, userinitialmouse);
 			cam_control.change_camera_distance(-touch_y_change);
@@ -308,7 +308,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 
 
-		if (current_game_state == 15) {  //adjust animation speed while playing
+		if (current_game_state == STATE_SPEED_CONTROL) {  //adjust animation speed while playing
 			if (animation_is_playing)
 			{
 				set_selection_info_message("Speed of: " + GameObject.Find("lbl_anim_" + animation_current_clip).GetComponent<Text>().text + "\nTap and Slide Left or Right.", true, userinitialmouse);
@@ -321,7 +321,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 			}
 		}
 
-		if (current_game_state == 11) //editing shape drawing color and height, paint movement
+		if (current_game_state == STATE_DRAWING) //editing shape drawing color and height, paint movement
 		{
 
 			if (usertappedabutton)
@@ -353,7 +353,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 		//------------- START OF SHOWCASE MODE ------------------//
 
-		if (current_game_state == 23 || current_game_state == 24)  //changed camera in change_shape_showcase
+		if (current_game_state == STATE_SHOWCASE_ANIMATIONS || current_game_state == STATE_SHOWCASE_SKINS)  //changed camera in change_shape_showcase
 		{
 			if (usertappedabutton)
 			{
@@ -381,112 +381,112 @@ public partial class A_Game_Loop : MonoBehaviour {
 		{
 			switch (current_game_state)
 			{
-			case 1:		//if camera was moved  / zoom test
+			case STATE_ADJUSTING_MODEL:		//if camera was moved  / zoom test
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 0:		//if joint was used
+			case STATE_NOTHING_SELECTED:		//if joint was used
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 3:		//if body was spun
+			case STATE_ROTATING_JOINT:		//if body was spun
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 4:		//change camera in change_shape
+			case STATE_CAMERA_PAN:		//change camera in change_shape
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 5:		//change camera in change_shape
+			case STATE_CAMERA_ROTATE:		//change camera in change_shape
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 6:		//change camera in change_shape
+			case STATE_CAMERA_FOV:		//change camera in change_shape
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 7:		//change camera in change_shape
+			case STATE_CAMERA_ANGLE:		//change camera in change_shape
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 8:		//change camera in change_shape
+			case STATE_CAMERA_SPIN:		//change camera in change_shape
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 9:		//change camera in change_shape
+			case STATE_CAMERA_DISTANCE:		//change camera in change_shape
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 10:
+			case STATE_ADJUSTING_SELECTED:
 
-				current_game_state = 1;
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 11:
-
-				break;
-
-			case 12:
+			case STATE_DRAWING:
 
 				break;
 
-			case 13:
+			case STATE_SAVING_SCENE:
 
 				break;
 
-			case 14:
+			case STATE_SAVING_SCREENSHOT:
 
 				break;
 
-			case 15:
-
-				current_game_state = 1;
-				break;
-
-			case 16:
-
-				current_game_state = 1;
-				break;
-
-			case 17:
-
-				current_game_state = 1;
-				break;
-
-			case 18:
+			case STATE_EXITING_TO_MAIN_MENU:
 
 				break;
 
-			case 19:
+			case STATE_SPEED_CONTROL:
+
+				current_game_state = STATE_ADJUSTING_MODEL;
+				break;
+
+			case STATE_SCROLLING:
+
+				current_game_state = STATE_ADJUSTING_MODEL;
+				break;
+
+			case STATE_CHANGE_COLORS:
+
+				current_game_state = STATE_ADJUSTING_MODEL;
+				break;
+
+			case STATE_FPS_MENU:
 
 				break;
 
-			case 20:
+			case STATE_IN_APP_PURCHASE_MENU:
+
+				break;
+
+			case STATE_OPTIONS_MENU:
 
 				break;
 
 
-			case 21:
-				current_game_state = 1;
+			case STATE_LIMB_ROLL:
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 22:
-				current_game_state = 1;
+			case STATE_ADJUSTING_FEATURES:
+				current_game_state = STATE_ADJUSTING_MODEL;
 				break;
 
-			case 23:		//showcase
+			case STATE_SHOWCASE_ANIMATIONS:		//showcase
 				break;
 
-			case 24:		//showcase body moving
+			case STATE_SHOWCASE_SKINS:		//showcase body moving
 				break;
 
 			default:
@@ -498,105 +498,105 @@ public partial class A_Game_Loop : MonoBehaviour {
 				
 			switch (current_game_state)
 			{
-			case 1:		//if camera was moved  / zoom test
+			case STATE_ADJUSTING_MODEL:		//if camera was moved  / zoom test
 
 				break;
 
-			case 0:		//if joint was used
+			case STATE_NOTHING_SELECTED:		//if joint was used
 
-				current_game_state = 11;
+				current_game_state = STATE_DRAWING;
 				break;
 
-			case 3:		//if body was spun
-
-				break;
-
-			case 4:		//change camera in change_shape
-
-				current_game_state = 11;
-				break;
-
-			case 5:		//change camera in change_shape
+			case STATE_ROTATING_JOINT:		//if body was spun
 
 				break;
 
-			case 6:		//change camera in change_shape
+			case STATE_CAMERA_PAN:		//change camera in change_shape
 
-				current_game_state = 11;
+				current_game_state = STATE_DRAWING;
 				break;
 
-			case 7:		//change camera in change_shape
-
-				current_game_state = 11;
-				break;
-
-			case 8:		//change camera in change_shape
+			case STATE_CAMERA_ROTATE:		//change camera in change_shape
 
 				break;
 
-			case 9:		//change camera in change_shape
+			case STATE_CAMERA_FOV:		//change camera in change_shape
+
+				current_game_state = STATE_DRAWING;
+				break;
+
+			case STATE_CAMERA_ANGLE:		//change camera in change_shape
+
+				current_game_state = STATE_DRAWING;
+				break;
+
+			case STATE_CAMERA_SPIN:		//change camera in change_shape
 
 				break;
 
-			case 10:
-
-				current_game_state = 11;
-				break;
-
-			case 11:
+			case STATE_CAMERA_DISTANCE:		//change camera in change_shape
 
 				break;
 
-			case 12:
+			case STATE_ADJUSTING_SELECTED:
+
+				current_game_state = STATE_DRAWING;
+				break;
+
+			case STATE_DRAWING:
 
 				break;
 
-			case 13:
+			case STATE_SAVING_SCENE:
 
 				break;
 
-			case 14:
+			case STATE_SAVING_SCREENSHOT:
 
 				break;
 
-			case 15:
+			case STATE_EXITING_TO_MAIN_MENU:
 
 				break;
 
-			case 16:
+			case STATE_SPEED_CONTROL:
 
 				break;
 
-			case 17:
+			case STATE_SCROLLING:
 
 				break;
 
-			case 18:
+			case STATE_CHANGE_COLORS:
 
 				break;
 
-			case 19:
+			case STATE_FPS_MENU:
 
 				break;
 
-			case 20:
+			case STATE_IN_APP_PURCHASE_MENU:
+
+				break;
+
+			case STATE_OPTIONS_MENU:
 
 				break;
 
 
-			case 21:
+			case STATE_LIMB_ROLL:
 
 				break;
 
-			case 22:
+			case STATE_ADJUSTING_FEATURES:
 
 				break;
 
-			case 23:
+			case STATE_SHOWCASE_ANIMATIONS:
 
 				break;
 				
-			case 24:
+			case STATE_SHOWCASE_SKINS:
 				
 				break;
 
@@ -607,7 +607,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 		}
 
-		if (tutorial_is_on && current_game_state != 20)
+		if (tutorial_is_on && current_game_state != STATE_OPTIONS_MENU)
 		{
 			tutorial_change_on_mouse_release();
 		}
@@ -648,7 +648,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		screenshot_save_location_index = PlayerPrefs.GetInt("ss_save_location", 0);
 		update_screenshot_location(screenshot_save_location_index);
 
-		ChangeCurrentGameState(13);  //SAVE SCREENSHOT SCREEN
+		ChangeCurrentGameState(STATE_SAVING_SCREENSHOT);  //SAVE SCREENSHOT SCREEN
 
 	}
 

@@ -83,71 +83,71 @@ public partial class A_Game_Loop : MonoBehaviour {
         switch (tutorial_state)
         {
             default:
-                tutorial_state = 0;
+                tutorial_state = tutorial_state_begin;
                 GameObject.Find("pnl_tutorial").transform.localScale = Vector3.zero;
                 tutorial_is_on = false;
                 PlayerPrefs.SetInt("tutorial_is_on", 0);
                 PlayerPrefs.Save();
                 break;
 
-          case 0:
+          case tutorial_state_begin:
             GameObject.Find("pnl_tutorial_beginning").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(1);
             tutorial_title_set("Welcome!");
             tutorial_lesson_set("Welcome! \nLet's do a quick run down of the controls!\nIt's super easy!\nYou'll get the hang of it in no time!\nClick the Next button!");
             tutorial_mission = 1;
-            tutorial_next = 1;
+            tutorial_next = tutorial_state_camera_rotate;
             break;
 
-          case 1:
+          case tutorial_state_camera_rotate:
             GameObject.Find("pnl_tutorial_camera_rotate").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Change Camera Rotation");
             tutorial_lesson_set("Rotate the camera around the subject by sliding this button in any direction.");
             tutorial_mission = -2;
-            tutorial_next = 2;
+            tutorial_next = tutorial_state_camera_pan;
             break;
 
-          case 2:
+          case tutorial_state_camera_pan:
             GameObject.Find("pnl_tutorial_camera_pan").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Camera Pan");
             tutorial_lesson_set("Sweet!\nMove the camera directly up or sideways by sliding this button in any direction.");
             tutorial_mission = -2;
-            tutorial_next = 3;
+            tutorial_next = tutorial_state_camera_distance;
             break;
 
-          case 3:
+          case tutorial_state_camera_distance:
             GameObject.Find("pnl_tutorial_camera_distance").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Camera Distance");
             tutorial_lesson_set("Move the camera forwards and backwards by sliding this button up and down.");
             tutorial_mission = -3;
-            tutorial_next = 4;
+            tutorial_next = tutorial_state_camera_zoom;
             break;
 
-          case 4:
+          case tutorial_state_camera_zoom:
             GameObject.Find("pnl_tutorial_camera_zoom").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Camera Zoom");
             tutorial_lesson_set("Change the camera zoom or field of view by sliding this button left or right.");
             tutorial_mission = -1;
-            tutorial_next = 5;
+            tutorial_next = tutorial_state_camera_spin;
             break;
 
-          case 5:
+          case tutorial_state_camera_spin:
             GameObject.Find("pnl_tutorial_camera_spin").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Camera Spin");
             tutorial_lesson_set("Roll the camera by sliding this button left or right.");
             tutorial_mission = -1;
-            tutorial_next = 6;
+            tutorial_next = tutorial_state_camera_angle;
             break;
 
-            case 6:
+            case tutorial_state_camera_angle:
             GameObject.Find("pnl_tutorial_camera_angle").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Camera Angle");
             tutorial_lesson_set("Change the camera direction by tapping any empty space and sliding in any direction.");
             tutorial_mission = -2;
-            tutorial_next = 7;
+            tutorial_next = tutorial_state_show_joints;
             break;
 
-            case 7:
+            case tutorial_state_show_joints:
             GameObject.Find("pnl_tutorial_show_joints").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(1);
             tutorial_title_set("Open Joints Menu");
@@ -156,25 +156,25 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_show_unselected_joints;
             break;
 
-            case 38:
+            case tutorial_state_show_unselected_joints:
             GameObject.Find("pnl_tutorial_show_unselected_joints").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(2);
             tutorial_title_set("Open Joints Menu");
             tutorial_lesson_set("To make it easier to find an unselected joint, make them visible by tapping the Blue joint button. It might also be handy to make the Selected joint invisible for when you're adjusting them. ");
             tutorial_mission = 1;
-            tutorial_next = 8;
+            tutorial_next = tutorial_state_limb_select;
             break;
 
-            case 8:
+            case tutorial_state_limb_select:
             GameObject.Find("pnl_tutorial_limb_select").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(3);
             tutorial_title_set("Select A Limb");
             tutorial_lesson_set("Try it. Click a body part on the model! ");
             tutorial_mission = 1;
-            tutorial_next = 9;
+            tutorial_next = tutorial_state_limb_angle;
             break;
 
-            case 32:
+            case tutorial_state_limb_lever:
             GameObject.Find("pnl_tutorial_limb_lever").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(3);
             tutorial_title_set("Adjust Limb Lever");
@@ -183,15 +183,15 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_limb_lever_switch;
             break;
 
-            case 31:
+            case tutorial_state_limb_lever_switch:
             GameObject.Find("pnl_tutorial_limb_lever_switch").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Switch Joint Lever");
             tutorial_lesson_set("Switch joint type from lever, to a freely adjustable joint. ");
             tutorial_mission = 1;
-            tutorial_next = 9;
+            tutorial_next = tutorial_state_limb_angle;
             break;
 
-            case 36:
+            case tutorial_state_limb_distance:
             GameObject.Find("pnl_tutorial_limb_distance").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(3);
             tutorial_title_set("Adjust Limb Distance");
@@ -200,24 +200,24 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_limb_distance_switch;
             break;
 
-            case 37:
+            case tutorial_state_limb_distance_switch:
             GameObject.Find("pnl_tutorial_limb_distance_switch").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Switch Joint Type");
             tutorial_lesson_set("Switch joint type from distance, to a freely adjustable joint. ");
             tutorial_mission = 1;
-            tutorial_next = 9;
+            tutorial_next = tutorial_state_limb_angle;
             break;
 
-            case 9:
+            case tutorial_state_limb_angle:
             GameObject.Find("pnl_tutorial_limb_angle").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(3);
             tutorial_title_set("Adjust Limb Angle");
             tutorial_lesson_set("You can adjust the angle of the selected limb by sliding this button in any direction.");
             tutorial_mission = -2;
-            tutorial_next = 10;
+            tutorial_next = tutorial_state_limb_rotate;
             break;
 
-            case 10:
+            case tutorial_state_limb_rotate:
             GameObject.Find("pnl_tutorial_limb_rotate").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Adjust Limb Rotation");
             tutorial_lesson_set("You can adjust the rotation of the selected limb by sliding this button left or right.");
@@ -225,120 +225,120 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_limb_roll;
             break;
 
-            case 30:
+            case tutorial_state_limb_roll:
             GameObject.Find("pnl_tutorial_limb_roll").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Adjust Limb Roll");
             tutorial_lesson_set("Roll limb Sideways by sliding this button up or down.");
             tutorial_mission = -1;
-            tutorial_next = 11;
+            tutorial_next = tutorial_state_limb_deselect;
             break;
 
-            case 11:
+            case tutorial_state_limb_deselect:
             GameObject.Find("pnl_tutorial_limb_deselect").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Deselect");
             tutorial_lesson_set("Use the deselect button to reveal more options.");
             tutorial_mission = 1;
-            tutorial_next = 12;
+            tutorial_next = tutorial_state_light_select;
             break;
 
-            case 12:
+            case tutorial_state_light_select:
             GameObject.Find("pnl_tutorial_select_light").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Select A Light");
             tutorial_lesson_set("There are 4 lights you can adjust, select one! \nNote: Having multiple lights can be graphically expensive! Wait until you are done adjusting everything else to activate them! ");
             tutorial_mission = 1;
-            tutorial_next = 13;
+            tutorial_next = tutorial_state_light_brightness;
             break;
 
-            case 13:
+            case tutorial_state_light_brightness:
             GameObject.Find("pnl_tutorial_light_brightness").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Change Light Brightness");
             tutorial_lesson_set("Change the light's brightness by sliding this button left or right.");
             tutorial_mission = -1;
-            tutorial_next = 14;
+            tutorial_next = tutorial_state_light_rotate;
             break;
 
-            case 14:
+            case tutorial_state_light_rotate:
             GameObject.Find("pnl_tutorial_light_rotate").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Change Light Angle");
             tutorial_lesson_set("Change the light's angle by sliding this button in any direction.");
             tutorial_mission = -2;
-            tutorial_next = 15;
+            tutorial_next = tutorial_state_light_color;
             break;
 
-            case 15:
+            case tutorial_state_light_color:
             GameObject.Find("pnl_tutorial_light_color").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Open Light Color Options");
             tutorial_lesson_set("Change the light's color by tapping this button and then using the sliders. ");
             tutorial_mission = 1;
-            tutorial_next = 16;
+            tutorial_next = tutorial_state_light_sliders;
             break;
 
-            case 16:
+            case tutorial_state_light_sliders:
             GameObject.Find("pnl_tutorial_light_slider").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_position(1);
             tutorial_title_set("Change Light Hue and Saturation");
             tutorial_lesson_set("Use the sliders to adjust the color, and the strength of color. ");
             tutorial_mission = 1;
-            tutorial_next = 17;
+            tutorial_next = tutorial_state_light_new_or_revert;
             break;
 
-            case 17:
+            case tutorial_state_light_new_or_revert:
             GameObject.Find("pnl_tutorial_light_new_or_revert").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Save or Revert");
             tutorial_lesson_set("You can now save this color, or revert to your previous color. Click New, or Revert. ");
             tutorial_mission = 1;
-            tutorial_next = 18;
+            tutorial_next = tutorial_state_animation_menu;
             break;
 
-            case 18:
+            case tutorial_state_animation_menu:
             GameObject.Find("pnl_tutorial_animation_menu").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Open the Animation Menu");
             tutorial_lesson_set("Next is animation! You can animate the model to get a position you want really fast!");
             tutorial_mission = 1;
-            tutorial_next = 19;
+            tutorial_next = tutorial_state_animation_select;
             break;
 
-            case 19:
+            case tutorial_state_animation_select:
             GameObject.Find("pnl_tutorial_animation_select").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Select an Animation");
             tutorial_lesson_set("Select an animation from the list.");
             tutorial_mission = 1;
-            tutorial_next = 20;
+            tutorial_next = tutorial_state_animation_speed;
             break;
 
-            case 20:
+            case tutorial_state_animation_speed:
             GameObject.Find("pnl_tutorial_animation_speed").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Change Animation Speed");
             tutorial_lesson_set("Alter the speed of the animation by sliding this button left or right.");
             tutorial_mission = -1;
-            tutorial_next = 21;
+            tutorial_next = tutorial_state_animation_playpause;
             break;
 
-            case 21:
+            case tutorial_state_animation_playpause:
             GameObject.Find("pnl_tutorial_animation_playpause").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Pause the Animation");
             tutorial_lesson_set("Use this button to play or pause the animation. Pause the animation to continue!");
             tutorial_mission = 1;
-            tutorial_next = 22;
+            tutorial_next = tutorial_state_animation_frame;
             break;
 
-            case 22:
+            case tutorial_state_animation_frame:
             GameObject.Find("pnl_tutorial_animation_frame").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Change Animation Frame");
             tutorial_lesson_set("Now you can change the animation frame by sliding this same button left or right.");
             tutorial_mission = -1;
-            tutorial_next = 23;
+            tutorial_next = tutorial_state_animation_ok_or_cancel;
             break;
 
-            case 23:
+            case tutorial_state_animation_ok_or_cancel:
             GameObject.Find("pnl_tutorial_animation_ok_or_cancel").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Press OK or Cancel");
             tutorial_lesson_set("Now that you have the position you want, you can continue adjusting by pressing OK. \nIf you want to revert to the position before animating, tap Cancel.");
             tutorial_mission = 1;
-            tutorial_next = 24;
+            tutorial_next = tutorial_state_appearance_skin;
             break;
 
-            case 33:
+            case tutorial_state_adjustable_features:
             GameObject.Find("pnl_tutorial_adjustable_features").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Open Adjustable Features");
             tutorial_lesson_set("Let's head to Adjustable Features, where we can adjust specific things on the model!");
@@ -346,7 +346,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_adjustable_features_adjust;
             break;
 
-            case 35:
+            case tutorial_state_adjustable_features_adjust:
             GameObject.Find("pnl_tutorial_adjustable_features_adjust").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Adjust a Feature");
             tutorial_lesson_set("Adjust any feature by tapping and sliding a button left or right.");
@@ -354,15 +354,15 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_adjustable_features_done;
             break;
 
-            case 34:
+            case tutorial_state_adjustable_features_done:
             GameObject.Find("pnl_tutorial_adjustable_features_done").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Press Done.");
             tutorial_lesson_set("You can quickly reset all to zero by pressing the Reset All button, or continue editing your subject by pressing Done.");
             tutorial_mission = 1;
-            tutorial_next = 24;
+            tutorial_next = tutorial_state_appearance_skin;
             break;
 
-            case 24:
+            case tutorial_state_appearance_skin:
             GameObject.Find("pnl_tutorial_appearance_skin").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Open Skin Options");
             tutorial_lesson_set("There are many appearance options. I'll just run you through the list. The first is skin options. You can change the appearance of the model by tapping this button.");
@@ -370,7 +370,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_background;
             break;
 
-            case 26:
+            case tutorial_state_appearance_background:
             GameObject.Find("pnl_tutorial_appearance_background").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Open Background Options");
             tutorial_lesson_set("Change the background options by tapping this button.");
@@ -378,7 +378,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform;
             break;
 
-            case 25:
+            case tutorial_state_appearance_platform:
             GameObject.Find("pnl_tutorial_appearance_platform").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Open Platform Options");
             tutorial_lesson_set("Change the ground or platform options by tapping this button.");
@@ -386,7 +386,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform_select;
             break;
 
-            case 39:
+            case tutorial_state_appearance_platform_select:
             GameObject.Find("pnl_tutorial_appearance_platform_select").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Select a Platform");
             tutorial_lesson_set("Change your platform by tapping the icon.");
@@ -394,7 +394,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform_height;
             break;
 
-            case 40:
+            case tutorial_state_appearance_platform_height:
             GameObject.Find("pnl_tutorial_appearance_platform_height").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Platform Height");
             tutorial_lesson_set("Change the platform height by sliding this button up and down. Link the subject to the platform using the button above it, allowing you to adjust both at the same time. ");
@@ -402,7 +402,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform_angle_switch;
             break;
 
-            case 41:
+            case tutorial_state_appearance_platform_angle_switch:
             GameObject.Find("pnl_tutorial_appearance_platform_angle_switch").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Platform Angle Switch");
             tutorial_lesson_set("Change the platform angle by hitting this angle switch.");
@@ -410,7 +410,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform_angle;
             break;
 
-            case 42:
+            case tutorial_state_appearance_platform_angle:
             GameObject.Find("pnl_tutorial_appearance_platform_angle").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Adjust Platform Angle");
             tutorial_lesson_set("Adjust the platform angle by sliding this button in any direction. You are able to link subject as well. ");
@@ -418,7 +418,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform_water_activate;
             break;
 
-            case 43:
+            case tutorial_state_appearance_platform_water_activate:
             GameObject.Find("pnl_tutorial_appearance_water_activate").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Activate Water");
             tutorial_lesson_set("Activate water by tapping the water icon.");
@@ -426,7 +426,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform_water_height;
             break;
 
-            case 44:
+            case tutorial_state_appearance_platform_water_height:
             GameObject.Find("pnl_tutorial_appearance_water_height").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Water Height");
             tutorial_lesson_set("Adjust the water height by sliding this button up and down. Cool!");
@@ -434,7 +434,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_platform_water_deactivate;
             break;
 
-            case 45:
+            case tutorial_state_appearance_platform_water_deactivate:
             GameObject.Find("pnl_tutorial_appearance_water_deactivate").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Deactivate Water");
             tutorial_lesson_set("Water can be graphically expensive. It's a good idea to deactivate it til your done adjusting everything else. ");
@@ -442,7 +442,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_body;
             break;
 
-            case 46:
+            case tutorial_state_appearance_body:
             GameObject.Find("pnl_tutorial_appearance_body").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Select the Subject");
             tutorial_lesson_set("Select the subject body. ");
@@ -450,7 +450,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_body_rotate;
             break;
 
-            case 50:
+            case tutorial_state_appearance_body_rotate:
             GameObject.Find("pnl_tutorial_appearance_body_rotate").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Turn the Subject");
             tutorial_lesson_set("Easily turn the subject on the platform, this rotation will be linked to the platform angle!");
@@ -458,7 +458,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_body_height;
             break;
 
-            case 47:
+            case tutorial_state_appearance_body_height:
             GameObject.Find("pnl_tutorial_appearance_body_height").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Adjust Body Height");
             tutorial_lesson_set("Adjust the height of the body. Slide this button up or down. ");
@@ -466,7 +466,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_body_angle_switch;
             break;
 
-            case 48:
+            case tutorial_state_appearance_body_angle_switch:
             GameObject.Find("pnl_tutorial_appearance_body_angle_switch").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Body Angle Switch");
             tutorial_lesson_set("To adjust the angle of the body, tap this angle switch. ");
@@ -474,7 +474,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_body_angle;
             break;
 
-            case 49:
+            case tutorial_state_appearance_body_angle:
             GameObject.Find("pnl_tutorial_appearance_body_angle").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Body Angle");
             tutorial_lesson_set("Adjust the body Angle. Slide this button in any direction! ");
@@ -482,7 +482,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_appearance_grid;
             break;
 
-            case 27:
+            case tutorial_state_appearance_grid:
             GameObject.Find("pnl_tutorial_appearance_grid").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Cycle Grid Options");
             tutorial_lesson_set("You can display a grid if you would like some help keeping everything in proportion! There are 3 levels of grids to choose from. Cycle through them by tapping this button.");
@@ -490,7 +490,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_drawedit;
             break;
 
-            case 28:
+            case tutorial_state_drawedit:
             GameObject.Find("pnl_tutorial_drawedit").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Go into Draw Mode");
             tutorial_lesson_set("Once you are finished adjusting everything and are ready to draw or export a screenshot. Tap the Draw button!");
@@ -498,7 +498,7 @@ public partial class A_Game_Loop : MonoBehaviour {
             tutorial_next = tutorial_state_finished;
             break;
 
-            case 29:
+            case tutorial_state_finished:
             GameObject.Find("pnl_tutorial_finished").transform.localScale = new Vector3(1f, 1f, 1f);
             tutorial_title_set("Tutorial Complete");
             tutorial_lesson_set("Congrats on completing the tutorial! \nAll buttons will disappear in 5 seconds. Reactivate them by touching the screen. \nHave Fun!");

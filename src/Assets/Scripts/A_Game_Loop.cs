@@ -159,7 +159,7 @@ public partial class A_Game_Loop : MonoBehaviour {
     public bool tutorial_is_on;
     public int tutorial_state;
     public int tutorial_mission = 5;
-    public int tutorial_next = 1;
+    public int tutorial_next = tutorial_state_camera_rotate;
     public float tutorial_float_progress;
     public float tutorial_int_progress;
 

@@ -105,7 +105,7 @@ public class BodyMove : MonoBehaviour {
                 GameObject.Find("lbl_adjf_value_" + id).GetComponent<Text>().text = string.Empty;
             }
             skin_mesh_renderer.SetBlendShapeWeight(temp_adjf_id, adjustable_feature_value[temp_adjf_id]);
-            if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == 35) {
+            if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_adjustable_features_adjust) {
                 A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs(xx);
             }
         }
@@ -211,7 +211,7 @@ public class BodyMove : MonoBehaviour {
     }
 
     public void attempt_to_select_limb() {
-        if (A_Game_Loop.persistant.current_game_state == 1 && !A_Game_Loop.persistant.color_change_menu_open && !A_Game_Loop.persistant.background_color_menu_is_open) {
+        if (A_Game_Loop.persistant.current_game_state == A_Game_Loop.STATE_ADJUSTING_MODEL && !A_Game_Loop.persistant.color_change_menu_open && !A_Game_Loop.persistant.background_color_menu_is_open) {
             if (Input.touchCount > 0) {
                 if (Input.GetTouch(0).phase == TouchPhase.Began) {
                     Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
@@ -228,7 +228,7 @@ public class BodyMove : MonoBehaviour {
                                 display_selected_limb();
                                 A_Game_Loop.persistant.user_selected_to_adjust(1);
 
-                                if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == 8) {
+                                if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_limb_select) {
                                     A_Game_Loop.persistant.tutorial_int_progress++;
                                 }
                             }
@@ -416,14 +416,14 @@ public class BodyMove : MonoBehaviour {
             }
         }
         if (A_Game_Loop.persistant.tutorial_is_on) {
-            if (A_Game_Loop.persistant.tutorial_state == 9) {
+            if (A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_limb_angle) {
                 A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs(xx);
                 A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs(yy);
             }
-            if (A_Game_Loop.persistant.tutorial_state == 32) {
+            if (A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_limb_lever) {
                 A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs(yy);
             }
-            if (A_Game_Loop.persistant.tutorial_state == 36) {
+            if (A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_limb_distance) {
                 A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs(yy);
             }
         }
@@ -440,7 +440,7 @@ public class BodyMove : MonoBehaviour {
             body_part[selected_limb_index].transform.RotateAround(body_part[selected_limb_index].transform.position, body_collider[selected_limb_index].transform.forward, i);
         }
 
-        if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == 10) {
+        if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_limb_rotate) {
             A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs(i);
         }
     }
@@ -456,7 +456,7 @@ public class BodyMove : MonoBehaviour {
             body_part[selected_limb_index].transform.RotateAround(body_part[selected_limb_index].transform.position, body_collider[selected_limb_index].transform.forward, i);
         }
 
-        if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == 30) {
+        if (A_Game_Loop.persistant.tutorial_is_on && A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_limb_roll) {
             A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs(i);
         }
     }
@@ -470,7 +470,7 @@ public class BodyMove : MonoBehaviour {
                 transform.Translate(Vector3.up * (-yy / 100), Space.World);
             }
 
-            A_Game_Loop.persistant.tutorial_state_update(47, xx, yy);
+            A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_appearance_body_height, xx, yy);
         } else {
             if (ModelCard.body_part_adjusting_axis[ModelCard.body_origin_index] == 0) {
                 adjusting_axis = body_collider[ModelCard.body_origin_index].transform.right;
@@ -524,7 +524,7 @@ public class BodyMove : MonoBehaviour {
             transform.RotateAround(model_origin.transform.position, Camera.main.transform.up, xx);
             purpleAxis = (Quaternion.AngleAxis(xx, Camera.main.transform.up)) * purpleAxis;
 
-            A_Game_Loop.persistant.tutorial_state_update(49, xx, yy);
+            A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_appearance_body_angle, xx, yy);
         }
     }
 
@@ -543,7 +543,7 @@ public class BodyMove : MonoBehaviour {
     public void change_body_roll(float i) {
         if (A_Game_Loop.persistant.adjust_type_switch) {
             transform.RotateAround(model_origin.transform.position, GameObject.Find("env_platform_origin").transform.up, i);
-            A_Game_Loop.persistant.tutorial_state_update(50, i, i);
+            A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_appearance_body_rotate, i, i);
         } else {
             if (ModelCard.body_part_rolling_axis[ModelCard.body_origin_index] == 0) {
                 transform.RotateAround(model_origin.transform.position, body_collider[ModelCard.body_origin_index].transform.right, i);

@@ -31,14 +31,14 @@ public class BtnAdjFeaturesController : MonoBehaviour, IPointerDownHandler
         if (ModelCard.in_app_purchase_adjustable_features_are_unlocked)
         {
             A_Game_Loop.persistant.currently_adjusting_feature = adj_feature_id;
-            A_Game_Loop.persistant.ChangeCurrentGameState(22);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_FEATURES);
         }
         else
         {
             if (adj_feature_id < ModelCard.number_of_free_adjustable_features)
             {
                 A_Game_Loop.persistant.currently_adjusting_feature = adj_feature_id;
-                A_Game_Loop.persistant.ChangeCurrentGameState(22);                
+                A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_FEATURES);                
             }
             else
             {
@@ -54,7 +54,7 @@ public class BtnAdjFeaturesController : MonoBehaviour, IPointerDownHandler
 
     void user_click_button(int id)
     {
-        A_Game_Loop.persistant.ChangeCurrentGameState(0);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_NOTHING_SELECTED);
     }
 
 

@@ -36,7 +36,7 @@ public class BtnAnimationsController : MonoBehaviour, IPointerDownHandler
 
     void user_click_button(int id)
     {
-        A_Game_Loop.persistant.ChangeCurrentGameState(0);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_NOTHING_SELECTED);
         A_Game_Loop.persistant.user_wants_to_play_animation(id);
     }
 }

@@ -34,31 +34,31 @@ public class BtnShowcase : MonoBehaviour, IPointerDownHandler
 
     public void user_click_view_showcase_animations()
     {
-        A_Game_Loop.persistant.ChangeCurrentGameState(23);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SHOWCASE_ANIMATIONS);
         A_Game_Loop.persistant.open_showcase_scene();
     }
 
     public void user_click_view_showcase_skins()
     {
-        A_Game_Loop.persistant.ChangeCurrentGameState(24);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SHOWCASE_SKINS);
         A_Game_Loop.persistant.open_showcase_scene();
     }
 
     public void user_click_minimize_showcase_scene()
     {
-        A_Game_Loop.persistant.ChangeCurrentGameState(19);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_IN_APP_PURCHASE_MENU);
         A_Game_Loop.persistant.open_in_app_purchase_menu();
     }
 
     public void user_click_showcase_viewother()
     {
-        if (A_Game_Loop.persistant.current_game_state == 24)
+        if (A_Game_Loop.persistant.current_game_state == A_Game_Loop.STATE_SHOWCASE_SKINS)
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(23);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SHOWCASE_ANIMATIONS);
         }
         else
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(24);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SHOWCASE_SKINS);
         }
 
         A_Game_Loop.persistant.open_showcase_scene();

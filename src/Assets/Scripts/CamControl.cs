@@ -163,7 +163,7 @@ public class CamControl : MonoBehaviour {
 
 
 
-        A_Game_Loop.persistant.tutorial_state_update(4, (x*2), x);
+        A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_camera_zoom, (x*2), x);
 
     }
 
@@ -376,7 +376,7 @@ public class CamControl : MonoBehaviour {
 
 
 
-        A_Game_Loop.persistant.tutorial_state_update(6, x, y);
+        A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_camera_angle, x, y);
 
 
 
@@ -401,20 +401,20 @@ public class CamControl : MonoBehaviour {
         transform.Translate(Vector3.right * x / (50 + distance + compensate_for_fov));
 		transform.Translate(Vector3.up * y / (50 + distance + compensate_for_fov));
 
-        A_Game_Loop.persistant.tutorial_state_update(2, x, y);
+        A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_camera_pan, x, y);
     }
 
     public void change_camera_distance(float y)
     {
         transform.Translate(Vector3.forward * y/10f);
 
-        A_Game_Loop.persistant.tutorial_state_update(3, y, y);
+        A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_camera_distance, y, y);
     }
 
     public void change_camera_spin(float x)
     {
         transform.RotateAround(transform.position, transform.forward, x);
-        A_Game_Loop.persistant.tutorial_state_update(5, x, 0);
+        A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_camera_spin, x, 0);
     }
 
     public void change_camera_rotation(float x, float y, bool initial)
@@ -437,7 +437,7 @@ public class CamControl : MonoBehaviour {
         transform.RotateAround(rotate_around_vector, new Vector3(0f, 1f, 0f), x);
         transform.RotateAround(rotate_around_vector, transform.right, y);
 
-        A_Game_Loop.persistant.tutorial_state_update(1, x, y);
+        A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_camera_rotate, x, y);
     }
 
     public void change_platform_angle(float xx, float yy)
@@ -451,7 +451,7 @@ public class CamControl : MonoBehaviour {
             {
                 player.transform.Translate(Vector3.up * (yy / 100f), Space.World);
             }
-            A_Game_Loop.persistant.tutorial_state_update(44, xx, yy);
+            A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_appearance_platform_water_height, xx, yy);
         }
         else if (A_Game_Loop.persistant.currently_selected_platform_type == 2)
         {
@@ -463,7 +463,7 @@ public class CamControl : MonoBehaviour {
                 {
                     player.transform.Translate(Vector3.up * (yy / 100f), Space.World);
                 }
-                A_Game_Loop.persistant.tutorial_state_update(40, xx, yy);
+                A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_appearance_platform_height, xx, yy);
             }
             else
             {
@@ -476,7 +476,7 @@ public class CamControl : MonoBehaviour {
                     player.transform.RotateAround(platform_object_origin.transform.position, Vector3.forward, -yy / 20f);
 
                 }
-                A_Game_Loop.persistant.tutorial_state_update(42, xx, yy);
+                A_Game_Loop.persistant.tutorial_state_update(A_Game_Loop.tutorial_state_appearance_platform_angle, xx, yy);
             }
         }
     }

@@ -45,19 +45,19 @@ public class ColorSlider : MonoBehaviour {
 	public void ChangeHue()
 	{
 		A_Game_Loop.persistant.slider_change_hue(colorslider.value);
-		A_Game_Loop.persistant.ChangeCurrentGameState(17);
+		A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CHANGE_COLORS);
 	}
 
 	public void ChangeSaturation()
 	{
 		A_Game_Loop.persistant.slider_change_saturation(colorslider.value);
-		A_Game_Loop.persistant.ChangeCurrentGameState(17);
+		A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CHANGE_COLORS);
 	}
 
 	public void ChangeValue()
 	{
 		A_Game_Loop.persistant.slider_change_value(colorslider.value);
-		A_Game_Loop.persistant.ChangeCurrentGameState(17);
+		A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CHANGE_COLORS);
 	}
 
 }

@@ -231,7 +231,7 @@ public class Gameplay : MonoBehaviour
 
         }
 
-        A_Game_Loop.persistant.ChangeCurrentGameState(1);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
     }
 
     IEnumerator load_animation_then_bone_rotations() {
@@ -341,7 +341,7 @@ public class Gameplay : MonoBehaviour
     public void activate_gui_after_screenshot() {
         if (A_Game_Loop.persistant.model_edit_mode) {
             A_Game_Loop.persistant.activate_edit_mode_buttons();
-            A_Game_Loop.persistant.ChangeCurrentGameState(1);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
         }
         else {
             A_Game_Loop.persistant.activate_draw_mode_buttons();
@@ -365,12 +365,12 @@ public class Gameplay : MonoBehaviour
         StartCoroutine(CaptureScreenShotAtEndOfFrame(Game.current.save_time_stamp));
         SaveLoad.Save();
         SaveLoad.SaveRecentAdd();
-        A_Game_Loop.persistant.ChangeCurrentGameState(1);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
         A_Game_Loop.persistant.display_information_notification_message("State Saved!");
 
         if (A_Game_Loop.persistant.save_and_exit) {
             A_Game_Loop.persistant.player_loaded = false;
-            A_Game_Loop.persistant.ChangeCurrentGameState(1);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
             SceneManager.LoadScene("MainMenu");
         }
     }
@@ -388,7 +388,7 @@ public class Gameplay : MonoBehaviour
 
         save_all_player_data();
         StartCoroutine(CaptureScreenShotAtEndOfFrame("Load_Recent_Thumb"));
-        A_Game_Loop.persistant.ChangeCurrentGameState(1);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
     }
 
     void SaveAllBoneRotations(Vector3[] boneRots) {
@@ -413,13 +413,13 @@ public class Gameplay : MonoBehaviour
         SaveRecent();
         SaveLoad.SaveRecentAdd();
         A_Game_Loop.persistant.player_loaded = false;
-        A_Game_Loop.persistant.ChangeCurrentGameState(1);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
         SceneManager.LoadScene("MainMenu");
     }
 
     public void Return2Start() {
         A_Game_Loop.persistant.player_loaded = false;
-        A_Game_Loop.persistant.ChangeCurrentGameState(1);
+        A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
         SceneManager.LoadScene("MainMenu");
     }
 

@@ -97,7 +97,7 @@ public class LightControl : MonoBehaviour
 		purpleAxis = Quaternion.AngleAxis(xx, Camera.main.transform.up) * purpleAxis;
 
 		if (A_Game_Loop.persistant.tutorial_is_on) {
-			if (A_Game_Loop.persistant.tutorial_state == 14) {
+			if (A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_light_rotate) {
 				A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs (xx);
 				A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs (yy);
 			}
@@ -172,7 +172,7 @@ public class LightControl : MonoBehaviour
 		lightness.intensity = lightness.intensity + -x / 20f;
 		update_light_color ();
 		if (A_Game_Loop.persistant.tutorial_is_on) {
-			if (A_Game_Loop.persistant.tutorial_state == 13) {
+			if (A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_light_brightness) {
 				A_Game_Loop.persistant.tutorial_float_progress += Mathf.Abs (x);
 			}
 		}

@@ -32,7 +32,7 @@ public class ModelSelect : MonoBehaviour
 		Game.current.light_2		= new SaveLight();
 		Game.current.light_3		= new SaveLight();
 
-		A_Game_Loop.persistant.ChangeCurrentGameState(1);
+		A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
 
 		GameObject.Find("pnl_Select_Model").transform.localScale = Vector3.zero;
 		GameObject.Find("pnl_loading").transform.localScale = new Vector3(1,1,1);

@@ -31,7 +31,7 @@ public class OptionButtons : MonoBehaviour
 
 	public void ClickedBatterySaverOptions()
 	{
-		A_Game_Loop.persistant.ChangeCurrentGameState(18);
+		A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_FPS_MENU);
 		A_Game_Loop.persistant.activate_battery_saver_panel();
 	}
 

@@ -803,14 +803,14 @@ public class PlaySceneButtonCtrl : MonoBehaviour, IPointerDownHandler
 
         if (gameObject.name == "btn_Rotate")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(3);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ROTATING_JOINT);
 
             pointerdown = true;
 
         }
         if (gameObject.name == "btn_Limb_Roll")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(21);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_LIMB_ROLL);
 
             pointerdown = true;
 
@@ -818,42 +818,42 @@ public class PlaySceneButtonCtrl : MonoBehaviour, IPointerDownHandler
 
         if (gameObject.name == "btn_CameraRotate")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(5);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CAMERA_ROTATE);
             pointerdown = true;
         }
 
         if (gameObject.name == "btn_Adjust_Selected")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(10);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_SELECTED);
             pointerdown = true;
         }
         if (gameObject.name == "btn_CameraFOV")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(6);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CAMERA_FOV);
             pointerdown = true;
         }
 
         if (gameObject.name == "btn_Camera_Pan")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(4);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CAMERA_PAN);
             pointerdown = true;
         }
 
         if (gameObject.name == "btn_CameraSpin")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(8);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CAMERA_SPIN);
             pointerdown = true;
         }
 
         if (gameObject.name == "btn_CameraDistance")
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(9);
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_CAMERA_DISTANCE);
             pointerdown = true;
         }
 
 		if (gameObject.name == "btn_animation_speedcontrol")
 		{
-			A_Game_Loop.persistant.ChangeCurrentGameState(15);
+			A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SPEED_CONTROL);
 			pointerdown = true;
 		}
 
@@ -878,9 +878,9 @@ public class PlaySceneButtonCtrl : MonoBehaviour, IPointerDownHandler
 	}
 	public void Clicked_Tutorial_Close(){
 		if (A_Game_Loop.persistant.tutorial_is_on) {
-			if (A_Game_Loop.persistant.tutorial_state == 29) {
+			if (A_Game_Loop.persistant.tutorial_state == A_Game_Loop.tutorial_state_finished) {
 				A_Game_Loop.persistant.tutorial_int_progress += 1;
-				A_Game_Loop.persistant.tutorial_state = 0;
+				A_Game_Loop.persistant.tutorial_state = A_Game_Loop.tutorial_state_begin;
 			}
 		}
 		A_Game_Loop.persistant.tutorial_is_on = false;
@@ -1041,7 +1041,7 @@ public class PlaySceneButtonCtrl : MonoBehaviour, IPointerDownHandler
     {
         if (A_Game_Loop.persistant.animating_model == 0) //0 means draw mode here
         {
-            A_Game_Loop.persistant.ChangeCurrentGameState(1);//1 is for back enter picture menu state
+            A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);//1 is for back enter picture menu state
 			if (A_Game_Loop.persistant.model_edit_mode) {
 				A_Game_Loop.persistant.activate_edit_mode_buttons ();
 			} else {

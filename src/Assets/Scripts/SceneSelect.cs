@@ -208,7 +208,7 @@ public class SceneSelect: MonoBehaviour {
 			int _ngameCount = SaveLoad.savedGames.Count;
 			Game.current = SaveLoad.savedGames [_ngameCount - 1 - currentSelectedScene];
 
-			A_Game_Loop.persistant.ChangeCurrentGameState(1);
+			A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_ADJUSTING_MODEL);
 
 			GameObject.Find("pnl_Select_Saved").transform.localScale = Vector3.zero;
 

@@ -30,12 +30,12 @@ public class ScrollBarControl : MonoBehaviour, IPointerDownHandler
 		
 		if(this.gameObject.name == "btn_animation_scrollbar")
 		{
-			A_Game_Loop.persistant.ChangeCurrentGameState(16);
+			A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SCROLLING);
 		}
 		
 		if(this.gameObject.name == "btn_adjf_scrollbar")
 		{
-			A_Game_Loop.persistant.ChangeCurrentGameState(16);
+			A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SCROLLING);
 		}
 	}
 

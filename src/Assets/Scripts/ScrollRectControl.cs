@@ -22,11 +22,11 @@ public class ScrollRectControl : MonoBehaviour, IPointerDownHandler
 		
 		if(this.gameObject.name == "pnl_animation_menu")
 		{
-			A_Game_Loop.persistant.ChangeCurrentGameState(16);
+			A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SCROLLING);
 		}
 		if(this.gameObject.name == "pnl_adjustable_features")
 		{
-			A_Game_Loop.persistant.ChangeCurrentGameState(16);
+			A_Game_Loop.persistant.ChangeCurrentGameState(A_Game_Loop.STATE_SCROLLING);
 		}
 	}
 }
