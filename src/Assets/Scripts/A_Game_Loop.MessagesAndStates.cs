@@ -14,8 +14,8 @@ public partial class A_Game_Loop : MonoBehaviour {
         } else {
             GameObject.Find("lbl_animation_playpause").GetComponent<Text>().text = "Play";
             GameObject.Find("lbl_animation_speedcontrol").GetComponent<Text>().text = "Frame Control";
-            player.anim.Play(ModelCard.animation_name[(int)animation_current_clip], -1, animation_frame);
-            set_selection_info_message("Paused: " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
+            player.anim.Play(ModelCard.animation_name[animation_current_clip], -1, animation_frame);
+            set_selection_info_message("Paused: " + GameObject.Find("lbl_anim_" + animation_current_clip).GetComponent<Text>().text, true, true);
         }
 
         refresh_animation_selection();
@@ -31,19 +31,19 @@ public partial class A_Game_Loop : MonoBehaviour {
         if (animation_is_playing) {
             if (animation_is_looping) {
                 if (current_game_state == STATE_SHOWCASE_ANIMATIONS) {
-                    set_selection_info_message("Looping Animation " + ((int)animation_current_clip + 1) + " / " + ModelCard.animation_name.Length + ": " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
+                    set_selection_info_message("Looping Animation " + (animation_current_clip + 1) + " / " + ModelCard.animation_name.Length + ": " + GameObject.Find("lbl_anim_" + animation_current_clip).GetComponent<Text>().text, true, true);
                 } else {
-                    set_selection_info_message("Looping: " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
+                    set_selection_info_message("Looping: " + GameObject.Find("lbl_anim_" + animation_current_clip).GetComponent<Text>().text, true, true);
                 }
             } else {
                 if (current_game_state == STATE_SHOWCASE_ANIMATIONS) {
-                    set_selection_info_message("Playing Animation " + ((int)animation_current_clip + 1) + " / " + ModelCard.animation_name.Length + ": " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
+                    set_selection_info_message("Playing Animation " + (animation_current_clip + 1) + " / " + ModelCard.animation_name.Length + ": " + GameObject.Find("lbl_anim_" + animation_current_clip).GetComponent<Text>().text, true, true);
                 } else {
-                    set_selection_info_message("Playing: " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
+                    set_selection_info_message("Playing: " + GameObject.Find("lbl_anim_" + animation_current_clip).GetComponent<Text>().text, true, true);
                 }
             }
         } else {
-            set_selection_info_message("Paused: " + GameObject.Find("lbl_anim_" + (int)animation_current_clip).GetComponent<Text>().text, true, true);
+            set_selection_info_message("Paused: " + GameObject.Find("lbl_anim_" + animation_current_clip).GetComponent<Text>().text, true, true);
         }
     }
 
@@ -242,8 +242,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 
     public float get_distance(float x, float y, float xx, float yy) {
-        float a = Mathf.Sqrt((xx - x) * (xx - x) + (yy - y) * (yy - y)) / Screen.width * 100f;
-        return a;
+        return Mathf.Sqrt((xx - x) * (xx - x) + (yy - y) * (yy - y)) / Screen.width * 100f;
     }
 
 

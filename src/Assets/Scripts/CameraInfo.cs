@@ -5,11 +5,11 @@ public class CameraInfo
 {
     public float[] camPos;
     public float[] camRot;
-    public float   fFieldofView=60.0f;
+    public float   fFieldofView=ConstVals.CAM_FIELD_VIEW;
     
     public CameraInfo()
     {
-        fFieldofView = 60.0f;
+        fFieldofView = ConstVals.CAM_FIELD_VIEW;
         camPos = new float[3];
         camRot = new float[3];
     }

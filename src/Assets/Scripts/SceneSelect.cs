@@ -50,7 +50,7 @@ public class SceneSelect: MonoBehaviour {
 
 		foreach (Game saveGame in SaveLoad.savedGames) {
 
-				GameObject dynamicButton = (GameObject) Instantiate (prefab_button_saved_scene);
+				GameObject dynamicButton = Instantiate (prefab_button_saved_scene);
 				dynamicButton.transform.SetParent(GameObject.Find("rect_saved_content_size").transform);
 				
 				dynamicButton.name = "btn_saved_scene_" + nButton;
