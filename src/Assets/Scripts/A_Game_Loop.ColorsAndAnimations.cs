@@ -759,7 +759,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 					}
 			}else{
 				
-				if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == STATE_SHOWCASE_ANIMATIONS){
+				if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == 23){
 				
 					if(animation_frame>1f){
 						
@@ -853,7 +853,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 		animation_frame = 0f;
 		animation_current_clip--;
 		
-		if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == STATE_SHOWCASE_ANIMATIONS){
+		if(ModelCard.in_app_purchase_animations_are_unlocked || current_game_state == 23){
 			
 				if(animation_current_clip < 0){
 					animation_current_clip = (ModelCard.number_of_clips-1);

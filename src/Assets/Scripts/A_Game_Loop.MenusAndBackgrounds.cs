@@ -225,7 +225,7 @@ public partial class A_Game_Loop : MonoBehaviour
     public void open_in_app_purchase_menu()  //user can reach this from screenshots adding water mark etc. or by pressing the buy button in saves and share or options etc.
     {
         if (persistant.animation_is_playing) { persistant.pause_animation_for_menus(); }
-        current_game_state = STATE_IN_APP_PURCHASE_MENU; //so that water mark doesnt show.
+        current_game_state = 19; //so that water mark doesnt show.
         deactivate_all_buttons();
         GameObject.Find("pnl_purchase_menu").transform.localScale = Vector3.one;
     }

@@ -158,7 +158,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 
 	public void set_skin_option_1(int selection) {
 
-		if (ModelCard.in_app_purchase_skins_are_unlocked || ModelCard.number_of_free_skin_option_1 > selection || current_game_state == STATE_SHOWCASE_SKINS) {
+		if (ModelCard.in_app_purchase_skins_are_unlocked || ModelCard.number_of_free_skin_option_1 > selection || current_game_state == 24) {
 			player.change_skin_option_1 (true, selection);
 		} else {
 			open_in_app_purchase_menu();
@@ -170,7 +170,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 	}
 
 	public void set_skin_option_2(int selection) {
-		if (ModelCard.in_app_purchase_skins_are_unlocked || 1 > selection || current_game_state == STATE_SHOWCASE_SKINS) {
+		if (ModelCard.in_app_purchase_skins_are_unlocked || 1 > selection || current_game_state == 24) {
 			player.change_skin_option_2 (true, selection);
 		} else {
 			open_in_app_purchase_menu ();
@@ -180,7 +180,7 @@ public partial class A_Game_Loop : MonoBehaviour {
 	}
 
 	public void set_skin_option_3(int selection) {
-		if (ModelCard.in_app_purchase_skins_are_unlocked || 1 > selection || current_game_state == STATE_SHOWCASE_SKINS) {
+		if (ModelCard.in_app_purchase_skins_are_unlocked || 1 > selection || current_game_state == 24) {
 			player.change_skin_option_3 (true, selection);
 		} else {
 			open_in_app_purchase_menu ();
